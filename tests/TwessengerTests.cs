@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 using Settings = Twessenger.Properties.Settings;
 
@@ -85,6 +86,74 @@ namespace Twessenger.Tests
 
                 Assert.Equal("earlier status", run.Messenger.AddInProperties.PersonalStatusMessage);
                 Assert.Contains("[ERROR]: ", run.Log);
+            }
+        }
+    
+        /// <summary>
+        /// Raises ShowOptionsDialog as the host does; a timer ticking inside the dialog's modal loop
+        /// fills its controls and presses the named button.
+        /// </summary>
+        private static void UseOptionsDialog(AddInRun run, string userName, int interval, bool ignoreReplies, string button)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is SettingsForm)
+                    {
+                        timer.Stop();
+                        Assert.Equal("Twessenger 2.0.0.061308", form.Text);
+                        form.Controls["_usernameTextBox"].Text = userName;
+                        ((NumericUpDown)form.Controls["_refreshIntervalUpDown"]).Value = interval;
+                        ((CheckBox)form.Controls["_ignoreRepliesCheckBox"]).Checked = ignoreReplies;
+                        ((Button)form.Controls[button]).PerformClick();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            run.Messenger.RaiseShowOptionsDialog();
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void OptionsDialogSavesTheSettingsAndMirrorsTheNewUserAtOnce()
+        {
+            Configure("alice", true);
+            using (AddInRun run = new AddInRun())
+            {
+                run.Post("alice", "alice's post");
+                run.Post("carol", "carol's post");
+                run.Start();
+
+                UseOptionsDialog(run, "carol", 5, false, "_okButton");
+
+                Assert.Equal("carol", Settings.Default.UserName);
+                Assert.Equal(5, Settings.Default.RefreshInterval);
+                Assert.False(Settings.Default.IgnoreReplies);
+                Assert.Equal("carol's post", run.Messenger.AddInProperties.PersonalStatusMessage);
+            }
+        }
+
+        [Theory]
+        [InlineData("_cancelButton", "carol", "alice", 2)]
+        [InlineData("_okButton", "", "", 5)]
+        public void OptionsDialogCancelOrEmptyUserLeavesTheStatus(string button, string userName, string savedUserName, int savedInterval)
+        {
+            Configure("alice", true);
+            using (AddInRun run = new AddInRun())
+            {
+                run.Post("alice", "alice's post");
+                run.Post("carol", "carol's post");
+                run.Start();
+
+                UseOptionsDialog(run, userName, 5, true, button);
+
+                Assert.Equal(savedUserName, Settings.Default.UserName);
+                Assert.Equal(savedInterval, Settings.Default.RefreshInterval);
+                Assert.Equal("alice's post", run.Messenger.AddInProperties.PersonalStatusMessage);
             }
         }
     }
