@@ -14,7 +14,6 @@ namespace MessengerHost
         {
             MessengerClient messenger = new MessengerClient();
             Form window = new Form();
-            window.Text = "Messenger";
             window.ClientSize = new System.Drawing.Size(360, 90);
             Label status = new Label();
             status.Dock = DockStyle.Fill;
