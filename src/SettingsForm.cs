@@ -31,7 +31,7 @@ namespace Twessenger
         {
             get
             {
-                return int.Parse(_refreshIntervalUpDown.Value.ToString());
+                return int.Parse(_refreshIntervalUpDown.Value.ToString("F0"));
             }
         }
         public bool IgnoreReplies

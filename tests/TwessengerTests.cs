@@ -91,9 +91,9 @@ namespace Twessenger.Tests
     
         /// <summary>
         /// Raises ShowOptionsDialog as the host does; a timer ticking inside the dialog's modal loop
-        /// fills its controls and presses the named button.
+        /// fills its controls, typing the interval as a user does, and presses the named button.
         /// </summary>
-        private static void UseOptionsDialog(AddInRun run, string userName, int interval, bool ignoreReplies, string button)
+        private static void UseOptionsDialog(AddInRun run, string userName, string interval, bool ignoreReplies, string button)
         {
             Timer timer = new Timer();
             timer.Interval = 100;
@@ -106,7 +106,7 @@ namespace Twessenger.Tests
                         timer.Stop();
                         Assert.Equal("Twessenger 2.0.0.061308", form.Text);
                         form.Controls["_usernameTextBox"].Text = userName;
-                        ((NumericUpDown)form.Controls["_refreshIntervalUpDown"]).Value = interval;
+                        form.Controls["_refreshIntervalUpDown"].Text = interval;
                         ((CheckBox)form.Controls["_ignoreRepliesCheckBox"]).Checked = ignoreReplies;
                         ((Button)form.Controls[button]).PerformClick();
                         return;
@@ -128,10 +128,10 @@ namespace Twessenger.Tests
                 run.Post("carol", "carol's post");
                 run.Start();
 
-                UseOptionsDialog(run, "carol", 5, false, "_okButton");
+                UseOptionsDialog(run, "carol", "4.5", false, "_okButton");
 
                 Assert.Equal("carol", Settings.Default.UserName);
-                Assert.Equal(5, Settings.Default.RefreshInterval);
+                Assert.Equal(5, Settings.Default.RefreshInterval); // 4.5 shows as 5 in the field
                 Assert.False(Settings.Default.IgnoreReplies);
                 Assert.Equal("carol's post", run.Messenger.AddInProperties.PersonalStatusMessage);
             }
@@ -149,7 +149,7 @@ namespace Twessenger.Tests
                 run.Post("carol", "carol's post");
                 run.Start();
 
-                UseOptionsDialog(run, userName, 5, true, button);
+                UseOptionsDialog(run, userName, "5", true, button);
 
                 Assert.Equal(savedUserName, Settings.Default.UserName);
                 Assert.Equal(savedInterval, Settings.Default.RefreshInterval);
