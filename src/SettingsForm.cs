@@ -14,7 +14,7 @@ namespace Twessenger
             _usernameTextBox.Text      = userName_;
             // NumericUpDown throws if Value falls outside its 2–60 range, so a stored interval
             // outside that range fails here.
-            _refreshIntervalUpDown.Value = decimal.Parse(refreshInterval_.ToString());
+            _refreshIntervalUpDown.Value = refreshInterval_;
             _ignoreRepliesCheckBox.Checked = ignoreReplies_;
         }
         public string UserName
