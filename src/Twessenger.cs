@@ -70,7 +70,7 @@ namespace Twessenger
         private void CheckForNewVersion()
         {
             Logger.Log("Checking for new versions.");
-            string url = string.Format("http://twitter.com/statuses/user_timeline/twessenger.xml?count=1");
+            string url = "http://twitter.com/statuses/user_timeline/twessenger.xml?count=1";
             try
             {
                 XPathDocument document = LoadDocument(url);
